@@ -156,7 +156,7 @@ namespace NormeLia
                     if (creditResult == "")
                     {
                         MessageBox.Show("There are no Records to display!!!", Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        dgCreditDetails.DataSource = "";
+                        dgCreditDetails.DataSource = null;
                         lblCnt.Text = "0";
                         nextBtn.Enabled = false;
                         prevBtn.Enabled = false;
