@@ -140,9 +140,9 @@ namespace NormeLia
             {
                 string from = ddCreditFrom.Value.ToShortDateString();
                 string to = ddCreditTo.Value.ToShortDateString();
-                // The full DateTime values are compared, time of day included, even though only
-                // the short date strings are sent to the server.
-                int result = DateTime.Compare(ddCreditFrom.Value, ddCreditTo.Value);
+                // Only the dates are compared, as only the short date strings are sent to the
+                // server; the pickers keep the time of day they were created with.
+                int result = DateTime.Compare(ddCreditFrom.Value.Date, ddCreditTo.Value.Date);
 
                 if (result > 0)
                 {
@@ -184,9 +184,8 @@ namespace NormeLia
                     dgCreditDetails.Columns[5].HeaderText = "Balance (€)";
                     dgCreditDetails.Columns[6].HeaderText = "Total Overdraft (€)";
 
-                    // The buttons are enabled even when the result fits on one page. Next then
-                    // moves RecordId past the end and shows an empty page.
-                    nextBtn.Enabled = true;
+                    // Next is enabled only when the result does not fit on one page.
+                    nextBtn.Enabled = ds.Tables[0].Rows.Count > 20;
                     prevBtn.Enabled = false;
                     lastRecordBtn.Enabled = true;
                     firstRecordBtn.Enabled = true;

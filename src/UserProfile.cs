@@ -209,6 +209,7 @@ namespace NormeLia
             this.txtemail.Name = "txtemail";
             this.txtemail.Size = new System.Drawing.Size(242, 20);
             this.txtemail.TabIndex = 16;
+            this.txtemail.MouseHover += new System.EventHandler(this.txtemail_MouseHover);
             // 
             // txtmobile
             // 
@@ -218,6 +219,7 @@ namespace NormeLia
             this.txtmobile.Name = "txtmobile";
             this.txtmobile.Size = new System.Drawing.Size(242, 20);
             this.txtmobile.TabIndex = 15;
+            this.txtmobile.TextChanged += new System.EventHandler(this.txtmobile_TextChanged);
             // 
             // txtcontact
             // 
@@ -227,6 +229,7 @@ namespace NormeLia
             this.txtcontact.Name = "txtcontact";
             this.txtcontact.Size = new System.Drawing.Size(242, 20);
             this.txtcontact.TabIndex = 14;
+            this.txtcontact.MouseHover += new System.EventHandler(this.txtcontact_MouseHover);
             // 
             // txtcomp
             // 
@@ -236,6 +239,7 @@ namespace NormeLia
             this.txtcomp.Name = "txtcomp";
             this.txtcomp.Size = new System.Drawing.Size(242, 20);
             this.txtcomp.TabIndex = 13;
+            this.txtcomp.MouseHover += new System.EventHandler(this.txtcomp_MouseHover);
             // 
             // txtnewconfrmpwd
             // 
@@ -246,6 +250,7 @@ namespace NormeLia
             this.txtnewconfrmpwd.PasswordChar = '*';
             this.txtnewconfrmpwd.Size = new System.Drawing.Size(242, 20);
             this.txtnewconfrmpwd.TabIndex = 12;
+            this.txtnewconfrmpwd.MouseHover += new System.EventHandler(this.txtnewconfrmpwd_MouseHover);
             // 
             // txtnewPwd
             // 
@@ -256,6 +261,7 @@ namespace NormeLia
             this.txtnewPwd.PasswordChar = '*';
             this.txtnewPwd.Size = new System.Drawing.Size(242, 20);
             this.txtnewPwd.TabIndex = 11;
+            this.txtnewPwd.MouseHover += new System.EventHandler(this.txtnewPwd_MouseHover);
             // 
             // txtOldPwd
             // 
@@ -266,6 +272,7 @@ namespace NormeLia
             this.txtOldPwd.PasswordChar = '*';
             this.txtOldPwd.Size = new System.Drawing.Size(242, 20);
             this.txtOldPwd.TabIndex = 10;
+            this.txtOldPwd.MouseHover += new System.EventHandler(this.txtOldPwd_MouseHover);
             // 
             // lblUser
             // 

@@ -107,5 +107,25 @@ namespace NormeLia.Tests
                 Assert.Equal(new object[] { 20, "26", true, false }, page());
             }
         }
+
+        [Fact]
+        public void AOneDayRangeRunsWhateverTheTimesOfDay()
+        {
+            using (Reports form = Open())
+            {
+                Assert.Empty(Search(form, new DateTime(2026, 1, 5, 12, 0, 0), new DateTime(2026, 1, 5, 8, 0, 0)));
+                Assert.Equal("1", FormDriver.Text(form, "lblCnt"));
+            }
+        }
+
+        [Fact]
+        public void ResultsThatFitOnOnePageLeaveNextOff()
+        {
+            using (Reports form = Open())
+            {
+                Search(form, new DateTime(2026, 1, 1), new DateTime(2026, 2, 28));
+                Assert.Equal(new[] { true, false, false, true }, Buttons(form));
+            }
+        }
     }
 }

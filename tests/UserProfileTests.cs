@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +36,23 @@ namespace NormeLia.Tests
                 Assert.Equal("Plain Services", FormDriver.Text(form, "txtcomp"));
                 Assert.False(FormDriver.Field<TextBox>(form, "txtDLR").Visible);
                 Assert.False(FormDriver.Field<Label>(form, "lbldlr").Visible);
+            }
+        }
+
+        [Fact]
+        public void EachFieldShowsItsTooltip()
+        {
+            using (UserProfile form = Open("demo", "secret"))
+            {
+                MethodInfo onMouseHover = typeof(Control).GetMethod("OnMouseHover", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (string field in new[] { "txtOldPwd", "txtnewPwd", "txtnewconfrmpwd", "txtcomp", "txtcontact", "txtemail" })
+                    onMouseHover.Invoke(FormDriver.Field<TextBox>(form, field), new object[] { EventArgs.Empty });
+                Type(form, "txtmobile", "353860000000");
+                Assert.Equal(new[] { "Please Enter old Password", "Please Enter New Password. Password must be Minimum 5 Characters and Maximum 8 Characters",
+                    "Please Re-Enter New Password. Password must be Minimum 5 Characters and Maximum 8 Characters", "Please Enter Company Name",
+                    "Please Enter Contact Person", "Please Enter EmailId", "Please Enter Mobile Number" },
+                    new[] { "txtOldPwd", "txtnewPwd", "txtnewconfrmpwd", "txtcomp", "txtcontact", "txtemail", "txtmobile" }
+                        .Select(c => FormDriver.Field<ToolTip>(form, "tooltiptab").GetToolTip(FormDriver.Field<TextBox>(form, c))));
             }
         }
 
