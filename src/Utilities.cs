@@ -18,7 +18,7 @@ namespace NormeLia
         public static int UnicodeMessageLength;
 
         // Folder of the web service URL, where the report pages are served.
-        public static string WebBrwserUrlPath = Properties.Settings.Default.NormeLia_WebMethodsPHP_SmsPlus_desktop.Substring(0, Properties.Settings.Default.NormeLia_WebMethodsPHP_SmsPlus_desktop.LastIndexOf('/') + 1);
+        public static string WebBrwserUrlPath = new Uri(new Uri(Properties.Settings.Default.NormeLia_WebMethodsPHP_SmsPlus_desktop), ".").ToString();
 
         public static string getCreditDetails()
         {
