@@ -29,8 +29,10 @@ namespace NormeLia
             byte[] outputBuffer = new byte[inputBuffer.Length + 1];
             MemoryStream memDecryptIn = new MemoryStream(inputBuffer);
             CryptoStream csDecryptIn = new CryptoStream(memDecryptIn, decryptor, CryptoStreamMode.Read);
-            csDecryptIn.Read(outputBuffer, 0, outputBuffer.Length);            
-            return System.Text.Encoding.ASCII.GetString(outputBuffer);
+            int outputLength = 0, read;
+            while ((read = csDecryptIn.Read(outputBuffer, outputLength, outputBuffer.Length - outputLength)) > 0)
+                outputLength += read;
+            return System.Text.Encoding.UTF8.GetString(outputBuffer, 0, outputLength).TrimEnd('\0');
         }
 
         public string EncryptRJ256(string prm_key, string prm_iv, string prm_text_to_encrypt)
@@ -51,7 +53,7 @@ namespace NormeLia
             ICryptoTransform encryptor = RijndaelCipher.CreateEncryptor(key, IV);
             MemoryStream memoryStream = new MemoryStream();
             CryptoStream cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);           
-            inputB = System.Text.Encoding.ASCII.GetBytes(sToEncrypt);            
+            inputB = System.Text.Encoding.UTF8.GetBytes(sToEncrypt);            
             cryptoStream.Write(inputB, 0, inputB.Length);            
             cryptoStream.FlushFinalBlock();
             outputB = memoryStream.ToArray();            

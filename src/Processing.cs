@@ -20,6 +20,8 @@ namespace NormeLia
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {           
+            if (e.Error != null)
+                MessageBox.Show("Error:" + e.Error.Message, Utilities.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             this.Close();
         }
 

@@ -272,7 +272,7 @@ namespace NormeLia
             DataTable dt = getDataTable();// Get the Complete datatable
             dgCreditDetails.DataSource = dt; // setting the data to DataGridView
             prevBtn.Enabled = false;
-            nextBtn.Enabled = true;
+            nextBtn.Enabled = ds.Tables[0].Rows.Count > 20;
         }
 
         /// <summary>

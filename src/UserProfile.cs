@@ -28,7 +28,7 @@ namespace NormeLia
             {
                 if (response.Contains("##"))
                 {
-                    response1 = response.Substring(0, response.IndexOf("#"));
+                    response1 = response.Substring(0, response.LastIndexOf("##"));
           
                 }
                 else

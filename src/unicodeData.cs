@@ -111,7 +111,7 @@ namespace NormeLia
             if (unicodetxtBox.Text != "")
             {
                 Utilities.UnicodeMessage = unicodetxtBox.Text;
-                Utilities.UnicodeMessageLength += unicodetxtBox.Text.Length;
+                Utilities.UnicodeMessageLength = unicodetxtBox.Text.Length;
                 Close();
             }
             else

@@ -10,7 +10,7 @@ namespace NormeLia.Tests
             EncryptDecrypt crypt = new EncryptDecrypt();
             string encrypted = crypt.EncryptRJ256(crypt.sKy, crypt.sIV, "secret");
             Assert.NotEqual("secret", encrypted);
-            Assert.Equal("secret", crypt.DecryptRJ256(crypt.sKy, crypt.sIV, encrypted).TrimEnd('\0'));
+            Assert.Equal("secret", crypt.DecryptRJ256(crypt.sKy, crypt.sIV, encrypted));
         }
     }
 }

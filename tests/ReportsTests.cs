@@ -125,6 +125,8 @@ namespace NormeLia.Tests
             {
                 Search(form, new DateTime(2026, 1, 1), new DateTime(2026, 2, 28));
                 Assert.Equal(new[] { true, false, false, true }, Buttons(form));
+                FormDriver.Click(form, "firstRecordBtn");
+                Assert.Equal(new[] { true, false, false, true }, Buttons(form));
             }
         }
     }

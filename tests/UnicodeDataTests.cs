@@ -7,7 +7,7 @@ namespace NormeLia.Tests
     {
         static unicodeData Open()
         {
-            // What earlier Set As Message clicks added; the program keeps it across forms.
+            // The length that an earlier Set As Message stored; the program keeps it across forms.
             Utilities.UnicodeMessageLength = 0;
             unicodeData form = new unicodeData();
             form.Show();
@@ -40,6 +40,15 @@ namespace NormeLia.Tests
                 FormDriver.Click(form, "setUnicodeMessage");
                 Assert.Equal("004800690020007B0078007D", Utilities.UnicodeMessage);
                 Assert.False(form.Visible);
+            }
+            // A second message set without Reset replaces the first, and so does its length.
+            using (unicodeData form = new unicodeData())
+            {
+                form.Show();
+                Type(form, "Hi");
+                FormDriver.Click(form, "convertbtn");
+                FormDriver.Click(form, "setUnicodeMessage");
+                Assert.Equal(8, Utilities.UnicodeMessageLength);
             }
         }
 

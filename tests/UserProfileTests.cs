@@ -95,12 +95,12 @@ namespace NormeLia.Tests
             {
                 UserProfileTests.Type(form, "txtOldPwd", "secret");
                 UserProfileTests.Type(form, "txtcontact", "Nora Byrne");
-                UserProfileTests.Type(form, "txtDLR", "http://localhost:8090/dlr2.php");
+                UserProfileTests.Type(form, "txtDLR", "http://localhost:8090/dlr2.php#top");
                 Assert.Equal(new[] { "Your Details are successfully updated" }, FormDriver.Click(form, "BtnSave"));
             }
             using (UserProfile form = UserProfileTests.Open("demo", "secret"))
             {
-                Assert.Equal(new[] { "Nora Byrne", "353861234567", "anna@demo.example.com", "http://localhost:8090/dlr2.php" },
+                Assert.Equal(new[] { "Nora Byrne", "353861234567", "anna@demo.example.com", "http://localhost:8090/dlr2.php#top" },
                     new[] { "txtcontact", "txtmobile", "txtemail", "txtDLR" }.Select(c => FormDriver.Text(form, c)));
             }
         }

@@ -142,7 +142,7 @@ namespace SmsServer
             using (ICryptoTransform decryptor = rijndael.CreateDecryptor(Encoding.ASCII.GetBytes(Key), Encoding.ASCII.GetBytes(IV)))
             {
                 byte[] input = Convert.FromBase64String(text);
-                return Encoding.ASCII.GetString(decryptor.TransformFinalBlock(input, 0, input.Length)).TrimEnd('\0');
+                return Encoding.UTF8.GetString(decryptor.TransformFinalBlock(input, 0, input.Length)).TrimEnd('\0');
             }
         }
 
