@@ -13,7 +13,6 @@ namespace NormeLia
         public string DecryptRJ256(string prm_key, string prm_iv, string prm_text_to_decrypt)
         {
 
-            string sEncrypted = prm_text_to_decrypt;
             RijndaelManaged RijndaelCipher = new RijndaelManaged();            
             RijndaelCipher.Padding = PaddingMode.Zeros;
             RijndaelCipher.Mode = CipherMode.CBC;
@@ -25,7 +24,7 @@ namespace NormeLia
             key = System.Text.Encoding.ASCII.GetBytes(prm_key);
             IV = System.Text.Encoding.ASCII.GetBytes(prm_iv);  
             ICryptoTransform decryptor = RijndaelCipher.CreateDecryptor(key, IV);
-            inputBuffer = Convert.FromBase64String(sEncrypted);
+            inputBuffer = Convert.FromBase64String(prm_text_to_decrypt);
             byte[] outputBuffer = new byte[inputBuffer.Length + 1];
             MemoryStream memDecryptIn = new MemoryStream(inputBuffer);
             CryptoStream csDecryptIn = new CryptoStream(memDecryptIn, decryptor, CryptoStreamMode.Read);
@@ -37,7 +36,6 @@ namespace NormeLia
 
         public string EncryptRJ256(string prm_key, string prm_iv, string prm_text_to_encrypt)
         {
-            string sToEncrypt = prm_text_to_encrypt;
             RijndaelManaged RijndaelCipher = new RijndaelManaged();
             RijndaelCipher.Padding = PaddingMode.Zeros;
             RijndaelCipher.Mode = CipherMode.CBC;
@@ -45,7 +43,6 @@ namespace NormeLia
             RijndaelCipher.BlockSize = 256;
             byte[] key = null;
             byte[] IV = null;
-            byte[] inputBuffer = null;
             byte[] inputB = null;
             byte[] outputB = null;
             key = System.Text.Encoding.ASCII.GetBytes(prm_key);
@@ -53,7 +50,7 @@ namespace NormeLia
             ICryptoTransform encryptor = RijndaelCipher.CreateEncryptor(key, IV);
             MemoryStream memoryStream = new MemoryStream();
             CryptoStream cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);           
-            inputB = System.Text.Encoding.UTF8.GetBytes(sToEncrypt);            
+            inputB = System.Text.Encoding.UTF8.GetBytes(prm_text_to_encrypt);            
             cryptoStream.Write(inputB, 0, inputB.Length);            
             cryptoStream.FlushFinalBlock();
             outputB = memoryStream.ToArray();            
