@@ -67,9 +67,8 @@ namespace NormeLia
                     // Skips the overdraft part and the separator, so everything after the first
                     // '|', including any later '|', becomes the balance.
                     CreditResult = CreditResult.Substring(overdraftVal.Length + 1);
-                    string balVal = CreditResult;
                     lbloverdraftVal.Text = overdraftVal;
-                    lblBalVal.Text = balVal;
+                    lblBalVal.Text = CreditResult;
                 }
             }
             catch (Exception Exp)
@@ -216,9 +215,8 @@ namespace NormeLia
                 {
                     string overdraftVal = CreditResult.Substring(0, CreditResult.IndexOf('|'));
                     CreditResult = CreditResult.Substring(overdraftVal.Length + 1);
-                    string balVal = CreditResult;
                     lbloverdraftVal.Text = overdraftVal;
-                    lblBalVal.Text = balVal;
+                    lblBalVal.Text = CreditResult;
                 }
             }
             else if (ReportTab.SelectedTab.Text == "SMS Reports")
