@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Forms = System.Windows.Forms;
 using System.Xml.XPath;
 using System.Web;
 
@@ -482,7 +481,7 @@ namespace NormeLia
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-          string  veryfpwd;
+          string  verifyPwd;
             if (checkBox1.Checked == true)
             {
                 
@@ -540,7 +539,7 @@ namespace NormeLia
                 }
                 else
                 {
-                    veryfpwd = encdecObj.EncryptRJ256(encdecObj.sKy, encdecObj.sIV, txtOldPwd.Text);
+                    verifyPwd = encdecObj.EncryptRJ256(encdecObj.sKy, encdecObj.sIV, txtOldPwd.Text);
 
                     newPwd = txtnewPwd.Text;
                     newConfrmPwd = txtnewconfrmpwd.Text;
@@ -556,7 +555,7 @@ namespace NormeLia
                     {
                         newuserDLR = ""; 
                     }
-                    string updUser = Utilities.UpdateUserDetails(veryfpwd, newPwd, newusercomp, newusercontact, newusermobile, newuserEmail, olduserDLR, newuserDLR);
+                    string updUser = Utilities.UpdateUserDetails(verifyPwd, newPwd, newusercomp, newusercontact, newusermobile, newuserEmail, olduserDLR, newuserDLR);
                     try
                     {
                         if (updUser.Contains("|"))
@@ -658,7 +657,7 @@ namespace NormeLia
                 }
                 else
                 {
-                    veryfpwd = encdecObj.EncryptRJ256(encdecObj.sKy, encdecObj.sIV, txtOldPwd.Text);
+                    verifyPwd = encdecObj.EncryptRJ256(encdecObj.sKy, encdecObj.sIV, txtOldPwd.Text);
 
                     newPwd = oldPwd;
                     newConfrmPwd = oldPwd;
@@ -674,7 +673,7 @@ namespace NormeLia
                     {
                         newuserDLR = "";
                     }
-                    string updUser =Utilities.UpdateUserDetails(veryfpwd, newPwd, newusercomp, newusercontact, newusermobile, newuserEmail, olduserDLR, newuserDLR);                   
+                    string updUser =Utilities.UpdateUserDetails(verifyPwd, newPwd, newusercomp, newusercontact, newusermobile, newuserEmail, olduserDLR, newuserDLR);                   
                     try
                     {
                         if (updUser.Contains("|"))
